@@ -1,0 +1,93 @@
+using soldera.largebatchmanage.Dal;
+using soldera.largebatchmanage.Model.BatchDB;
+using System;
+using System.Collections.Generic;
+using System.Data.Common;
+
+namespace soldera.largebatchmanage.Dal
+{
+    /// <summary>
+    /// Process-wide registry of FreeSql instances keyed by lowercase code name; entries are only
+    /// added, never replaced or removed.
+    /// </summary>
+    public static class FreesqlFactory
+    {
+
+        /// <summary>
+        /// 数据库操作实例配置字典
+        /// </summary>
+        private static Dictionary<string, IFreeSql> freesqlMo = new Dictionary<string, IFreeSql>();
+
+        /// <summary>
+        /// 获取数据库实例
+        /// </summary>
+        /// <param name="dbcode">数据库编码</param>
+        /// <returns>数据库实例</returns>
+        public static IFreeSql GetFreeSql(string dbcode)
+        {
+            IFreeSql freesql;
+            // Keys are lowercased both here and at registration, so "BatchDB" and "batchdb" find
+            // the same instance.
+            if (freesqlMo.TryGetValue(dbcode.ToLower(), out freesql))
+            {
+                return freesql;
+            }
+            else
+            {
+                // Callers get null rather than an exception for an unknown code.
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// 创建数据库实例
+        /// </summary>
+        /// <param name="conStr">连接字符串</param>
+        /// <param name="bdcode">数据库编码</param>
+        /// <param name="sqltype">数据库类型</param>
+        public static void CreatFreeSql(string conStr, string bdcode,string sqltype)
+        {
+            IFreeSql freesql = null;
+
+            FreeSql.FreeSqlBuilder builsql =null;
+
+            // Accepts mysql, sqlserver, dmserver, sqlite and oracle in any case; dmserver maps to
+            // Dameng.
+            switch (sqltype.ToLower())
+            {
+                case "mysql":
+                    builsql = new FreeSql.FreeSqlBuilder().UseConnectionString(FreeSql.DataType.MySql, conStr);
+                    break;
+                case "sqlserver":
+                    builsql = new FreeSql.FreeSqlBuilder().UseConnectionString(FreeSql.DataType.SqlServer, conStr);
+                    break;
+                case "dmserver":
+                    builsql = new FreeSql.FreeSqlBuilder().UseConnectionString(FreeSql.DataType.Dameng, conStr);
+                    break;
+                case "sqlite":
+                    builsql = new FreeSql.FreeSqlBuilder().UseConnectionString(FreeSql.DataType.Sqlite, conStr);
+                    break;
+                case "oracle":
+                    builsql = new FreeSql.FreeSqlBuilder().UseConnectionString(FreeSql.DataType.Oracle, conStr);
+                    break;
+                // Any other type leaves the builder null, so the Build call below throws a
+                // NullReferenceException.
+                default:
+                    break;
+            }
+            // Every executed command's trace log is written to the console.
+            freesql = builsql.UseMonitorCommand(cmd => { }, (cmd, traceLog) =>
+            {
+                Console.WriteLine(traceLog);
+            }).Build();
+
+            if (freesql != null)
+            {
+                // Add throws if the same code, ignoring case, is registered twice.
+                freesqlMo.Add(bdcode.ToLower(), freesql);
+            }
+        }
+
+    }
+
+}
