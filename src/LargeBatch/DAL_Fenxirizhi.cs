@@ -18,10 +18,9 @@ namespace soldera.largebatchmanage.Dal.LargeBatch
         }
         public List<FenxirizhiListDto> GetQustionDocumentList(string caseTypeCode, string courtId, string caseCode, string caseCauseId)
         {
-            // Lists only analyses whose Fenxijieguo is 0. The two tables are queried with no join
-            // condition, so each matching log row pairs with every task row. Blank or whitespace
-            // filters are skipped rather than matched.
-            return freeSql.Select<Fenxirizhi, Renwuxinxi>().Where((a, b) => a.Fenxijieguo == 0)
+            // Lists only analyses whose Fenxijieguo is 0, each log joined to its own task. Blank or
+            // whitespace filters are skipped rather than matched.
+            return freeSql.Select<Fenxirizhi, Renwuxinxi>().InnerJoin((a, b) => a.RenwuId == b.Renwuid).Where((a, b) => a.Fenxijieguo == 0)
                 .WhereIf(!string.IsNullOrWhiteSpace(caseTypeCode), (a, b) => a.Anjianleixing == caseTypeCode)
                 .WhereIf(!string.IsNullOrWhiteSpace(courtId), (a, b) => a.Fayuanid == courtId)
                 .WhereIf(!string.IsNullOrWhiteSpace(caseCode), (a, b) => a.Anhao == caseCode)
