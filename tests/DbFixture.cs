@@ -1,6 +1,7 @@
 using Microsoft.Data.Sqlite;
 using soldera.largebatchmanage.Dal;
 using System;
+using System.Collections.Generic;
 using System.IO;
 using Xunit;
 
@@ -33,7 +34,7 @@ namespace soldera.largebatchmanage.Tests
         /// </summary>
         public static void Seed<T>(params T[] rows) where T : class, new()
         {
-            Assert.Equal(rows.Length, FreesqlFactory.GetFreeSql(Code).Insert(new System.Collections.Generic.List<T>(rows)).ExecuteAffrows());
+            Assert.Equal(rows.Length, FreesqlFactory.GetFreeSql(Code).Insert(new List<T>(rows)).ExecuteAffrows());
         }
     }
 }

@@ -96,16 +96,17 @@ namespace FreeSql
                 var rows = new List<T1>();
                 using (var reader = command.ExecuteReader())
                 {
+                    var columns = Enumerable.Range(0, reader.FieldCount)
+                        .Select(i => TableInfo<T1>.Columns.FirstOrDefault(p => string.Equals(p.Name, reader.GetName(i), StringComparison.OrdinalIgnoreCase))).ToArray();
                     while (reader.Read())
                     {
                         var row = new T1();
-                        for (int i = 0; i < reader.FieldCount; i++)
+                        for (int i = 0; i < columns.Length; i++)
                         {
-                            var column = TableInfo<T1>.Columns.FirstOrDefault(p => string.Equals(p.Name, reader.GetName(i), StringComparison.OrdinalIgnoreCase));
-                            if (column != null && !reader.IsDBNull(i))
+                            if (columns[i] != null && !reader.IsDBNull(i))
                             {
-                                var type = Nullable.GetUnderlyingType(column.PropertyType) ?? column.PropertyType;
-                                column.SetValue(row, Convert.ChangeType(reader.GetValue(i), type, CultureInfo.InvariantCulture));
+                                var type = Nullable.GetUnderlyingType(columns[i].PropertyType) ?? columns[i].PropertyType;
+                                columns[i].SetValue(row, Convert.ChangeType(reader.GetValue(i), type, CultureInfo.InvariantCulture));
                             }
                         }
                         rows.Add(row);
