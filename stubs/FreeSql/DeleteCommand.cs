@@ -12,7 +12,7 @@ namespace FreeSql
     internal class DeleteCommand<T1> : IDelete<T1> where T1 : class, new()
     {
         private readonly FreeSqlInstance db;
-        private Func<T1, bool> condition = row => false;
+        private Expression<Func<T1, bool>> condition = row => false;
 
         public DeleteCommand(FreeSqlInstance db)
         {
@@ -21,13 +21,13 @@ namespace FreeSql
 
         public IDelete<T1> Where(Expression<Func<T1, bool>> exp)
         {
-            condition = exp.Compile();
+            condition = exp;
             return this;
         }
 
         public int ExecuteAffrows()
         {
-            var rows = db.Load<T1>().Where(r => FreeSqlInstance.Matches(() => condition(r))).ToList();
+            var rows = db.Select<T1>().Where(condition).ToList();
             var values = new List<object>();
             return rows.Count == 0 ? 0 : db.Execute("delete from " + TableInfo<T1>.Name + FreeSqlInstance.WhereKeys(rows, values), values);
         }

@@ -16,7 +16,7 @@ namespace FreeSql
         private List<T1> source;
         private Func<object, bool> ignoreColumns = value => false;
         private readonly List<(PropertyInfo Column, object Value)> sets = new List<(PropertyInfo, object)>();
-        private Func<T1, bool> condition;
+        private Expression<Func<T1, bool>> condition;
 
         public UpdateCommand(FreeSqlInstance db, List<T1> source)
         {
@@ -45,7 +45,7 @@ namespace FreeSql
 
         public IUpdate<T1> Where(Expression<Func<T1, bool>> exp)
         {
-            condition = exp.Compile();
+            condition = exp;
             return this;
         }
 
@@ -61,7 +61,7 @@ namespace FreeSql
             IEnumerable<string> assignments;
             if (condition != null)
             {
-                rows = db.Load<T1>().Where(r => FreeSqlInstance.Matches(() => condition(r))).ToList();
+                rows = db.Select<T1>().Where(condition).ToList();
                 assignments = sets.Select(s => s.Column.Name + " = " + FreeSqlInstance.Param(values, s.Value));
             }
             else
