@@ -70,10 +70,9 @@ namespace soldera.largebatchmanage.Dal
                 case "oracle":
                     builsql = new FreeSql.FreeSqlBuilder().UseConnectionString(FreeSql.DataType.Oracle, conStr);
                     break;
-                // Any other type leaves the builder null, so the Build call below throws a
-                // NullReferenceException.
+                // Any other type is refused with an ArgumentException naming it.
                 default:
-                    break;
+                    throw new ArgumentException("Unsupported database type: " + sqltype, nameof(sqltype));
             }
             // Every executed command's trace log is written to the console.
             freesql = builsql.UseMonitorCommand(cmd => { }, (cmd, traceLog) =>
