@@ -16,7 +16,7 @@ namespace soldera.largebatchmanage.Dal
         /// <summary>
         /// 数据库操作实例配置字典
         /// </summary>
-        private static Dictionary<string, IFreeSql> freesqlMo = new Dictionary<string, IFreeSql>();
+        private static Dictionary<string, IFreeSql> freesqlInstances = new Dictionary<string, IFreeSql>();
 
         /// <summary>
         /// 获取数据库实例
@@ -28,7 +28,7 @@ namespace soldera.largebatchmanage.Dal
             IFreeSql freesql;
             // Keys are lowercased both here and at registration, so "BatchDB" and "batchdb" find
             // the same instance.
-            if (freesqlMo.TryGetValue(dbcode.ToLower(), out freesql))
+            if (freesqlInstances.TryGetValue(dbcode.ToLower(), out freesql))
             {
                 return freesql;
             }
@@ -43,39 +43,39 @@ namespace soldera.largebatchmanage.Dal
         /// 创建数据库实例
         /// </summary>
         /// <param name="conStr">连接字符串</param>
-        /// <param name="bdcode">数据库编码</param>
+        /// <param name="dbcode">数据库编码</param>
         /// <param name="sqltype">数据库类型</param>
-        public static void CreatFreeSql(string conStr, string bdcode,string sqltype)
+        public static void CreatFreeSql(string conStr, string dbcode,string sqltype)
         {
             IFreeSql freesql = null;
 
-            FreeSql.FreeSqlBuilder builsql =null;
+            FreeSql.FreeSqlBuilder builder =null;
 
             // Accepts mysql, sqlserver, dmserver, sqlite and oracle in any case; dmserver maps to
             // Dameng.
             switch (sqltype.ToLower())
             {
                 case "mysql":
-                    builsql = new FreeSql.FreeSqlBuilder().UseConnectionString(FreeSql.DataType.MySql, conStr);
+                    builder = new FreeSql.FreeSqlBuilder().UseConnectionString(FreeSql.DataType.MySql, conStr);
                     break;
                 case "sqlserver":
-                    builsql = new FreeSql.FreeSqlBuilder().UseConnectionString(FreeSql.DataType.SqlServer, conStr);
+                    builder = new FreeSql.FreeSqlBuilder().UseConnectionString(FreeSql.DataType.SqlServer, conStr);
                     break;
                 case "dmserver":
-                    builsql = new FreeSql.FreeSqlBuilder().UseConnectionString(FreeSql.DataType.Dameng, conStr);
+                    builder = new FreeSql.FreeSqlBuilder().UseConnectionString(FreeSql.DataType.Dameng, conStr);
                     break;
                 case "sqlite":
-                    builsql = new FreeSql.FreeSqlBuilder().UseConnectionString(FreeSql.DataType.Sqlite, conStr);
+                    builder = new FreeSql.FreeSqlBuilder().UseConnectionString(FreeSql.DataType.Sqlite, conStr);
                     break;
                 case "oracle":
-                    builsql = new FreeSql.FreeSqlBuilder().UseConnectionString(FreeSql.DataType.Oracle, conStr);
+                    builder = new FreeSql.FreeSqlBuilder().UseConnectionString(FreeSql.DataType.Oracle, conStr);
                     break;
                 // Any other type is refused with an ArgumentException naming it.
                 default:
                     throw new ArgumentException("Unsupported database type: " + sqltype, nameof(sqltype));
             }
             // Every executed command's trace log is written to the console.
-            freesql = builsql.UseMonitorCommand(cmd => { }, (cmd, traceLog) =>
+            freesql = builder.UseMonitorCommand(cmd => { }, (cmd, traceLog) =>
             {
                 Console.WriteLine(traceLog);
             }).Build();
@@ -83,7 +83,7 @@ namespace soldera.largebatchmanage.Dal
             if (freesql != null)
             {
                 // Add throws if the same code, ignoring case, is registered twice.
-                freesqlMo.Add(bdcode.ToLower(), freesql);
+                freesqlInstances.Add(dbcode.ToLower(), freesql);
             }
         }
 

@@ -29,14 +29,14 @@ namespace soldera.largebatchmanage.Dal.JudgeDocSystem
                 return null;
             // This finds one case cause linked to the case type through the relation table. Its
             // CC_ID becomes the ancestor prefix for the next query.
-            var aa = freeSql.Select<SYS_CaseCause, SYS_CaseType, SYS_Casetype_CaseCauseRel>()
+            var rootCause = freeSql.Select<SYS_CaseCause, SYS_CaseType, SYS_Casetype_CaseCauseRel>()
                 .InnerJoin((a, b, c) => b.CaseTypeID == c.CaseTypeID && a.CC_ID == c.CC_ID)
                 .Where((a, b, c) => b.CT_Code == caseType)?.First();
-            if (aa == null)
+            if (rootCause == null)
                 return null;
             // This keeps only nodes of type 2 whose ancestor chain starts with "id,", which means
             // descendants below that root.
-            var lst = freeSql.Select<SYS_CaseCause>().Where(a =>a.CC_NodeType==2&& a.AllParentId.StartsWith(aa.CC_ID + ","))?.ToList();
+            var lst = freeSql.Select<SYS_CaseCause>().Where(a =>a.CC_NodeType==2&& a.AllParentId.StartsWith(rootCause.CC_ID + ","))?.ToList();
             return lst;
         }
         /// <summary>

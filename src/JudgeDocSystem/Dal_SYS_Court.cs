@@ -35,12 +35,12 @@ namespace soldera.largebatchmanage.Dal.JudgeDocSystem
         /// </summary>
         public string GetCourtIDByName(string name)
         {
-            var Court = freeSql.Select<SYS_Court>().Where(a => a.CH_Name == name)?.First();
-            if (Court == null)
+            var court = freeSql.Select<SYS_Court>().Where(a => a.CH_Name == name)?.First();
+            if (court == null)
             {
                 return string.Empty;
             }
-            return Court.CourtID;
+            return court.CourtID;
         }
 
         /// <summary>
@@ -48,12 +48,12 @@ namespace soldera.largebatchmanage.Dal.JudgeDocSystem
         /// </summary>
         public string GetCourtNameByID(string id)
         {
-            var Court = freeSql.Select<SYS_Court>().Where(a => a.CourtID == id)?.First();
-            if (Court == null)
+            var court = freeSql.Select<SYS_Court>().Where(a => a.CourtID == id)?.First();
+            if (court == null)
             {
                 return string.Empty;
             }
-            return Court.CH_Name;
+            return court.CH_Name;
         }
     }
 }

@@ -18,17 +18,17 @@ namespace soldera.largebatchmanage.Dal.SolderaCommonManage
         /// 处理方式描述查询解析规则ID
         /// </summary>
         /// <param name="xmlPath">XML路径</param>
-        /// <param name="moudleCode">模块编码</param>
-        /// <param name="processFilePath">特征名称</param>
+        /// <param name="moduleCode">模块编码</param>
+        /// <param name="featureName">特征名称</param>
         /// <returns>解析规则ID</returns>
-        public string GetRiuID(string xmlPath, string moudleCode, string processFilePath)
+        public string GetRiuID(string xmlPath, string moduleCode, string featureName)
         {
 
             // A rule is found through its feature and the feature's extract info; with several
             // matches only the first is used.
             var riu = freeSql.Select<RuleInfoUnit, ExtractFeature, ExtractInfo>()
                 .InnerJoin((a, b, c) => a.RIU_ID == b.RIUID && b.EXIID == c.EXIID)
-                .Where((a, b, c) => c.EXIXmlPath == xmlPath && c.EXIModuleCode == moudleCode && b.EFFeatureName == processFilePath).First();
+                .Where((a, b, c) => c.EXIXmlPath == xmlPath && c.EXIModuleCode == moduleCode && b.EFFeatureName == featureName).First();
             if (riu != null)
             {
                 return riu.RIU_ID;
