@@ -47,9 +47,7 @@ namespace soldera.largebatchmanage.Dal
         /// <param name="sqltype">数据库类型</param>
         public static void CreatFreeSql(string conStr, string dbcode,string sqltype)
         {
-            IFreeSql freesql = null;
-
-            FreeSql.FreeSqlBuilder builder =null;
+            FreeSql.FreeSqlBuilder builder;
 
             // Accepts mysql, sqlserver, dmserver, sqlite and oracle in any case; dmserver maps to
             // Dameng.
@@ -75,7 +73,7 @@ namespace soldera.largebatchmanage.Dal
                     throw new ArgumentException("Unsupported database type: " + sqltype, nameof(sqltype));
             }
             // Every executed command's trace log is written to the console.
-            freesql = builder.UseMonitorCommand(cmd => { }, (cmd, traceLog) =>
+            IFreeSql freesql = builder.UseMonitorCommand(cmd => { }, (cmd, traceLog) =>
             {
                 Console.WriteLine(traceLog);
             }).Build();

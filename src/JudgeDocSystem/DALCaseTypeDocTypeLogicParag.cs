@@ -45,11 +45,10 @@ namespace soldera.largebatchmanage.Dal.JudgeDocSystem
         {
             // The filter is on the joined document-type code, not the id. Only name and code are
             // projected, and the in-memory Distinct then compares those projected objects.
-            var lst = freeSql.Select<LogicParagTreeDto, SYS_CaseType_DocType>()
+            return freeSql.Select<LogicParagTreeDto, SYS_CaseType_DocType>()
                 .LeftJoin((a, b) => a.CDID == b.CD_ID)
                 .Where((a, b) => b.CD_Code == docType)
                 .ToList<LogicParagTreeDto>((a, b) => new LogicParagTreeDto() { CDLName = a.CDLName, CDLCode = a.CDLCode }).Distinct().ToList();
-            return lst;
         }
     }
 }

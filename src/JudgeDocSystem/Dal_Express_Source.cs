@@ -25,8 +25,7 @@ namespace soldera.largebatchmanage.Dal.JudgeDocSystem
         {
             // Both the case cause id and the source id must match exactly. An empty list means
             // that pair has no expressions.
-            var lst = freeSql.Select<SYS_Express_Source>().Where(a => a.CC_ID == ccid && a.Source_ID == sourceID)?.ToList();
-            return lst;
+            return freeSql.Select<SYS_Express_Source>().Where(a => a.CC_ID == ccid && a.Source_ID == sourceID)?.ToList();
         }
     }
 }

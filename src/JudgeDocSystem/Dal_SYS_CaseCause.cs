@@ -36,8 +36,7 @@ namespace soldera.largebatchmanage.Dal.JudgeDocSystem
                 return null;
             // This keeps only nodes of type 2 whose ancestor chain starts with "id,", which means
             // descendants below that root.
-            var lst = freeSql.Select<SYS_CaseCause>().Where(a =>a.CC_NodeType==2&& a.AllParentId.StartsWith(rootCause.CC_ID + ","))?.ToList();
-            return lst;
+            return freeSql.Select<SYS_CaseCause>().Where(a =>a.CC_NodeType==2&& a.AllParentId.StartsWith(rootCause.CC_ID + ","))?.ToList();
         }
         /// <summary>
         /// 根据父节点编码  和路径找到案由
@@ -50,8 +49,7 @@ namespace soldera.largebatchmanage.Dal.JudgeDocSystem
             // Wrapping the code in commas matches a whole entry in the comma-separated ancestor
             // list, so "12" does not match inside "112".
             string pid = ","+parentCaseCauseCode+",";
-            var l = freeSql.Select<SYS_CaseCause>().Where(a=>a.XmlPath==path&&a.AllParentId.Contains(pid))?.First();
-            return l;
+            return freeSql.Select<SYS_CaseCause>().Where(a=>a.XmlPath==path&&a.AllParentId.Contains(pid))?.First();
         }
     }
 }

@@ -21,8 +21,7 @@ namespace soldera.largebatchmanage.Dal.JudgeDocSystem
         /// <returns></returns>
         public List<SYS_CaseType> GetCaseTypeList()
         {
-            var lst = freeSql.Select<SYS_CaseType>()?.ToList();
-            return lst;
+            return freeSql.Select<SYS_CaseType>()?.ToList();
         }
         /// <summary>
         /// 根据案件类型获取父的案件类型Code

@@ -24,10 +24,9 @@ namespace soldera.largebatchmanage.Dal.JudgeDocSystem
         {
             // This returns only document types marked as analysable for the case type and whose
             // CD_DocType is 1.
-            var lst = freeSql.Select<SYS_CaseType_DocType, SYS_CaseTypeDocRel>()
+            return freeSql.Select<SYS_CaseType_DocType, SYS_CaseTypeDocRel>()
                 .InnerJoin((a, b) => a.CD_Code == b.CD_Code)
                 .Where((a, b) => b.CDR_IsAnalysableDoc == 1 && b.CT_Code == caseTypeCode && a.CD_DocType == 1)?.ToList();
-            return lst;
         }
     }
 }

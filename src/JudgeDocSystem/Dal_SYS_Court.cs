@@ -18,15 +18,13 @@ namespace soldera.largebatchmanage.Dal.JudgeDocSystem
 
         public List<SYS_Court> GetCourtList()
         {
-            var lst = freeSql.Select<SYS_Court>().ToList();
-            return lst;
+            return freeSql.Select<SYS_Court>().ToList();
         }
 
         public List<SYS_Court> GetCourtList(string province)
         {
             // The province is matched exactly against CH_Province.
-            var lst = freeSql.Select<SYS_Court>().Where(a => a.CH_Province == province).ToList();
-            return lst;
+            return freeSql.Select<SYS_Court>().Where(a => a.CH_Province == province).ToList();
         }
 
         /// <summary>

@@ -21,9 +21,8 @@ namespace soldera.largebatchmanage.Dal.JudgeDocSystem
         {
             // Provinces are the level-1 districts with no parent id, and a whitespace-only parent
             // id also counts as having no parent.
-            var lst = freeSql.Select<SYS_District>().Where(a => string.IsNullOrWhiteSpace(a.DT_ParentID) && a.DT_Level == 1)
+            return freeSql.Select<SYS_District>().Where(a => string.IsNullOrWhiteSpace(a.DT_ParentID) && a.DT_Level == 1)
                 .ToList();
-            return lst;
         }
     }
 }

@@ -32,15 +32,13 @@ namespace soldera.largebatchmanage.Dal.LargeBatch
             {
                 // The filter runs in the database, but sorting by Anhao happens in memory after
                 // the rows are loaded, so the whole match set is materialised before ordering.
-                var lst = freeSql.Select<Shujujiegouxiangqing>().Where(a =>a.Leixingid==elementType && a.Juanzongbianhao == docType &&  a.Anjianleixing == caseType&&a.Anyouid==caseCauseCode)?.ToList().OrderBy(a => a.Anhao).ToList();
-                return lst;
+                return freeSql.Select<Shujujiegouxiangqing>().Where(a =>a.Leixingid==elementType && a.Juanzongbianhao == docType &&  a.Anjianleixing == caseType&&a.Anyouid==caseCauseCode)?.ToList().OrderBy(a => a.Anhao).ToList();
             }
             else
             {
                 // This is the same query without the case-cause filter. An empty or null
                 // caseCauseCode matches every case cause.
-                var lst = freeSql.Select<Shujujiegouxiangqing>().Where(a =>a.Leixingid==elementType && a.Juanzongbianhao == docType && a.Anjianleixing == caseType)?.ToList().OrderBy(a => a.Anhao).ToList();
-                return lst;
+                return freeSql.Select<Shujujiegouxiangqing>().Where(a =>a.Leixingid==elementType && a.Juanzongbianhao == docType && a.Anjianleixing == caseType)?.ToList().OrderBy(a => a.Anhao).ToList();
             }
         }
         /// <summary>
@@ -49,7 +47,7 @@ namespace soldera.largebatchmanage.Dal.LargeBatch
         /// <returns></returns>
         public List<Shujujiegouxiangqing> GetCaseListPage(int elementType ,string docType, string caseType, int pageIndex, int pageSize,out long rowCount, string caseCauseCode = "")
         {
-            List<Shujujiegouxiangqing> lst = new List<Shujujiegouxiangqing>();
+            List<Shujujiegouxiangqing> lst;
             // rowCount is set first so the out parameter always has a value, even if the query
             // throws.
             rowCount = 0;
@@ -77,8 +75,7 @@ namespace soldera.largebatchmanage.Dal.LargeBatch
         /// <returns></returns>
         public int InsertModel(Shujujiegouxiangqing model)
         {
-            int i = freeSql.Insert<Shujujiegouxiangqing>(model).ExecuteAffrows();
-            return i;
+            return freeSql.Insert<Shujujiegouxiangqing>(model).ExecuteAffrows();
         }
         /// <summary>
         /// 批量添加
@@ -87,8 +84,7 @@ namespace soldera.largebatchmanage.Dal.LargeBatch
         /// <returns></returns>
         public int BatchInsertModel(List<Shujujiegouxiangqing> modelList)
         {
-            int i = freeSql.Insert<Shujujiegouxiangqing>(modelList).ExecuteAffrows();
-            return i;
+            return freeSql.Insert<Shujujiegouxiangqing>(modelList).ExecuteAffrows();
         }
         /// <summary>
         /// 更新
@@ -97,8 +93,7 @@ namespace soldera.largebatchmanage.Dal.LargeBatch
         public int UpdateModel(Shujujiegouxiangqing model)
         {
             //更新==忽略为null的栏位
-            int i = freeSql.Update<Shujujiegouxiangqing>(model).SetSourceIgnore(model, col => (col == null)).ExecuteAffrows();
-            return i;
+            return freeSql.Update<Shujujiegouxiangqing>(model).SetSourceIgnore(model, col => (col == null)).ExecuteAffrows();
         }
         /// <summary>
         /// 更新
@@ -106,27 +101,25 @@ namespace soldera.largebatchmanage.Dal.LargeBatch
         /// <returns></returns>
         public int BatchUpdateModel(List<Shujujiegouxiangqing> models)
         {
-            int iNum = 0;
+            int chunkCount;
             // The list is split into chunks of 20 rows per UPDATE. For example, 45 models give
             // 45/20+1 = 3 chunks (20, 20, 5), and 40 models give exactly 2. An empty list gives 0
             // chunks and returns 0.
             if (models.Count % 20 == 0)
             {
-                iNum = models.Count / 20;
+                chunkCount = models.Count / 20;
             }
             else
             {
-                iNum = models.Count / 20+1;
+                chunkCount = models.Count / 20+1;
             }
             int result = 0;
-            for (int i = 0; i < iNum; i++)
+            for (int i = 0; i < chunkCount; i++)
             {
-                int count = 0;
-                List<Shujujiegouxiangqing> shujujiegouxiangqings = new List<Shujujiegouxiangqing>();
-                shujujiegouxiangqings = models.Skip(20 * (i)).Take(20).ToList();
+                List<Shujujiegouxiangqing> shujujiegouxiangqings = models.Skip(20 * i).Take(20).ToList();
                 // Unlike UpdateModel, SetSource writes every column, including nulls. The return
                 // value is the sum of affected rows over all chunks.
-                count = freeSql.Update<Shujujiegouxiangqing>().SetSource(shujujiegouxiangqings).ExecuteAffrows();
+                int count = freeSql.Update<Shujujiegouxiangqing>().SetSource(shujujiegouxiangqings).ExecuteAffrows();
                 result = result + count;
             }
             return result;
@@ -139,8 +132,7 @@ namespace soldera.largebatchmanage.Dal.LargeBatch
         {
             // First() returns null when no row matches, so callers test the result for null rather
             // than a boolean.
-            var l = freeSql.Select<Shujujiegouxiangqing>().Where(a => a.Xiangqingid == id)?.First();
-            return l;
+            return freeSql.Select<Shujujiegouxiangqing>().Where(a => a.Xiangqingid == id)?.First();
         }
         /// <summary>
         /// 判断是否存在
@@ -148,8 +140,7 @@ namespace soldera.largebatchmanage.Dal.LargeBatch
         /// <returns></returns>
         public Shujujiegouxiangqing Exists(string fl_id,string path)
         {
-            var l = freeSql.Select<Shujujiegouxiangqing>().Where(a => a.Fl_id == fl_id&&a.Lujing== path)?.First();
-            return l;
+            return freeSql.Select<Shujujiegouxiangqing>().Where(a => a.Fl_id == fl_id&&a.Lujing== path)?.First();
         }
         /// <summary>
         /// 判断是否存在
@@ -159,8 +150,7 @@ namespace soldera.largebatchmanage.Dal.LargeBatch
         {
             // A match requires all three of node id, Fl_id and path. If there are several matches,
             // only the first is returned.
-            var l = freeSql.Select<Shujujiegouxiangqing>().Where(a => a.Jiedianid == nodeid&&a.Fl_id == fl_id && a.Lujing == path)?.First();
-            return l;
+            return freeSql.Select<Shujujiegouxiangqing>().Where(a => a.Jiedianid == nodeid&&a.Fl_id == fl_id && a.Lujing == path)?.First();
         }
         /// <summary>
         /// 查询
@@ -170,8 +160,7 @@ namespace soldera.largebatchmanage.Dal.LargeBatch
         {
             // The caller's delegate adds conditions, ordering or paging to a fresh select, and the
             // result is always fully loaded into a list.
-            var l = funwhere(freeSql.Select<Shujujiegouxiangqing>()).ToList();
-            return l;
+            return funwhere(freeSql.Select<Shujujiegouxiangqing>()).ToList();
         }
     }
 }

@@ -18,8 +18,7 @@ namespace soldera.largebatchmanage.Dal.SolderaElementCenterCommon
         public Hsjc_Shouaxx GetShouaxx(string anjid)
         {
             // First returns null when nothing matches; the null check on Where has no effect.
-            Hsjc_Shouaxx model = freeSql.Select<Hsjc_Shouaxx>().Where(a => a.Anjid == anjid)?.First();
-            return model;
+            return freeSql.Select<Hsjc_Shouaxx>().Where(a => a.Anjid == anjid)?.First();
         }
     }
 }
